@@ -1,0 +1,42 @@
+using UnityEngine;
+using Xunit;
+using static Stage;
+
+public class MainMenuTests
+{
+	[Fact]
+	public void IntroBringsTheMenuInAndPlayLoadsLevelOne ()
+	{
+		Engine.Reset ();
+		Menu.Build ();
+		Run (3.5f);
+		At (-2.108461f, 1.383657f, "Title");
+		At (-3.649134f, -1.953867f, "Play");
+		At (-2.130684f, -2.053315f, "RateUs");
+		Assert.True (Playing ("bgSound"));
+		Click ("Play");
+		Assert.Equal (1, Application.loadedLevel);
+		Assert.Null (Find ("Title"));
+	}
+
+	[Fact]
+	public void EscapeBringsThePromptInOverDisabledButtonsAndNoSendsItBack ()
+	{
+		Engine.Reset ();
+		Menu.Build ();
+		Run (3.5f);
+		Engine.KeyUp (KeyCode.Escape);
+		Run (2);
+		At (0, 0, "pop");
+		Assert.False (Enabled ("Play") || Enabled ("RateUs"));
+		Click ("Play");
+		Assert.Equal (0, Application.loadedLevel);
+		Click ("no");
+		Run (2);
+		At (10.6f, 0, "pop");
+		Assert.True (Enabled ("Play") && Enabled ("RateUs"));
+		Assert.Contains ("rating page", Log (() => Click ("RateUs")));
+		Click ("yes");
+		Assert.True (Engine.quit);
+	}
+}
