@@ -48,7 +48,7 @@ public class DoorDrag : MonoBehaviour {
 		// On press the arrow moves above the part's target. For example, Door gets the arrow at
 		// (0.02, -0.24), just above its snap spot (-0.1398, -1.148). A name with no branch here
 		// still fires ActionDownEvent but gets no arrow move or sorting change.
-		if (this.transform.name == "Frontglass") {
+		if (this.transform.name == "GlassWalls") {
 			downArrow(0.66f,1.94f);
 			// Order 60 lifts the part above everything placed while it is carried.
 			gameObject.GetComponent<tk2dSprite>().SortingOrder = 60;
