@@ -149,8 +149,4 @@ public class Scene1 : MonoBehaviour {
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 		Application.LoadLevel(2);
 	}
-
-	void Update () {
-
-	}
 }

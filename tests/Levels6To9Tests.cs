@@ -66,7 +66,7 @@ public class Levels6To9Tests
 		Click ("BWall2");
 		Run (1.1f);
 		Drag ("Wall2", 4, 1);
-		At (-0.12f, 0, "tk2dCamera", 6);
+		Assert.True (Enabled ("BWall3"));
 		Click ("BWall3");
 		Run (1.1f);
 		Drag ("Wall3", -1, 1);
