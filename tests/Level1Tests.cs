@@ -36,8 +36,7 @@ public class Level1Tests
 		Assert.True (Playing ("star2") && Playing ("gj"));
 		At (4.8f, 0, "tk2dCamera");
 		At (6.69f, -2.42f, "next");
-		Click ("next");
-		Assert.Equal (2, Application.loadedLevel);
+		LoadsLevel ("next", 2);
 	}
 
 	[Fact]

@@ -39,8 +39,7 @@ public class Levels2To5Tests
 		At (11.62f, 0.22f, "Truck");
 		At (6.69f, -2.42f, "next");
 		Assert.True (Playing ("star2"));
-		Click ("next");
-		Assert.Equal (3, Application.loadedLevel);
+		LoadsLevel ("next", 3);
 	}
 
 	[Fact]
@@ -75,8 +74,7 @@ public class Levels2To5Tests
 		Assert.Equal (1, Alpha ("Water layerfull"), 2);
 		Assert.Equal (1, Find ("Water Layerhalf").GetComponent<SpriteRenderer> ().material.color.a);
 		At (6.69f, -2.35f, "next");
-		Click ("next");
-		Assert.Equal (4, Application.loadedLevel);
+		LoadsLevel ("next", 4);
 	}
 
 	static readonly float[] slots = { -7.5f, 0, -2.2f, 0, 2.8f, 0, 7.8f, 0, -6.8f, 0.5f, -2.4f, 0.5f, 2.2f, 0.5f, 6.9f, 0.5f };
@@ -128,8 +126,7 @@ public class Levels2To5Tests
 		}
 		At (11.82f, 0, "Box");
 		At (8.53f, -2.35f, "next");
-		Click ("next");
-		Assert.Equal (5, Application.loadedLevel);
+		LoadsLevel ("next", 5);
 	}
 
 	[Fact]
@@ -162,7 +159,6 @@ public class Levels2To5Tests
 		At (12.67f, 0.05f, "Truck");
 		At (6.69f, -2.35f, "next");
 		Assert.True (Playing ("star2") && Playing ("gj"));
-		Click ("next");
-		Assert.Equal (6, Application.loadedLevel);
+		LoadsLevel ("next", 6);
 	}
 }

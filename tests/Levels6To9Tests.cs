@@ -35,8 +35,7 @@ public class Levels6To9Tests
 		Run (2.1f);
 		At (-8.94f, -0.9f, "Box");
 		At (8.78f, -2.4f, "next");
-		Click ("next");
-		Assert.Equal (7, Application.loadedLevel);
+		LoadsLevel ("next", 7);
 	}
 
 	[Fact]
@@ -81,8 +80,7 @@ public class Levels6To9Tests
 		At (-6.41f, -1.16f, "Wall5");
 		At (11.26f, 0, "Box");
 		At (-0.68f, -2.66f, "next");
-		Click ("next");
-		Assert.Equal (8, Application.loadedLevel);
+		LoadsLevel ("next", 8);
 	}
 
 	static readonly (string button, string part, float x, float y)[] storefront = {
@@ -129,8 +127,7 @@ public class Levels6To9Tests
 		At (1.18f, -0.97f, "Poster");
 		At (11.26f, 0, "Box2");
 		At (3.48f, -2.72f, "next");
-		Click ("next");
-		Assert.Equal (9, Application.loadedLevel);
+		LoadsLevel ("next", 9);
 	}
 
 	static InteriorScene Room ()
@@ -181,8 +178,7 @@ public class Levels6To9Tests
 		At (0.04f, 1.67f, "rate");
 		At (1.66f, 1.71f, "reply");
 		Assert.Contains ("rating page", Log (() => Click ("rate")));
-		Click ("home");
-		Assert.Equal (0, Application.loadedLevel);
+		LoadsLevel ("home", 0);
 	}
 
 	[Fact]
@@ -190,7 +186,6 @@ public class Levels6To9Tests
 	{
 		Room ();
 		Run (0.1f);
-		Click ("reply");
-		Assert.Equal (1, Application.loadedLevel);
+		LoadsLevel ("reply", 1);
 	}
 }

@@ -14,8 +14,7 @@ public class MainMenuTests
 		At (-3.649134f, -1.953867f, "Play");
 		At (-2.130684f, -2.053315f, "RateUs");
 		Assert.True (Playing ("bgSound"));
-		Click ("Play");
-		Assert.Equal (1, Application.loadedLevel);
+		LoadsLevel ("Play", 1);
 		Assert.Null (Find ("Title"));
 	}
 

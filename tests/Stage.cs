@@ -78,6 +78,13 @@ static class Stage
 		Engine.Release ();
 	}
 
+	/// <summary>Pressing the button opens that level.</summary>
+	public static void LoadsLevel (string button, int level)
+	{
+		Click (button);
+		Assert.Equal (level, Application.loadedLevel);
+	}
+
 	/// <summary>Carries what is pressed to a world point for a frame, then lets go.</summary>
 	public static void DragTo (float x, float y)
 	{
