@@ -27,7 +27,7 @@ public class iTween : MonoBehaviour
 	/// <summary>World position, to "x", "y", "z" or "position".</summary>
 	public static void MoveTo (GameObject target, Hashtable args) { Launch (target, "move", args); }
 
-	/// <summary>Euler angles in degrees, not wrapped.</summary>
+	/// <summary>Euler angles in degrees, not wrapped; the start is read between 0 and 360, as Unity reads it back.</summary>
 	public static void RotateTo (GameObject target, Hashtable args) { Launch (target, "rotate", args); }
 
 	public static void ScaleTo (GameObject target, Hashtable args) { Launch (target, "scale", args); }
@@ -77,7 +77,7 @@ public class iTween : MonoBehaviour
 	{
 		switch (kind) {
 		case "move": return transform.position;
-		case "rotate": return transform.eulerAngles;
+		case "rotate": return new Vector3 (Mathf.Repeat (transform.eulerAngles.x, 360), Mathf.Repeat (transform.eulerAngles.y, 360), Mathf.Repeat (transform.eulerAngles.z, 360));
 		case "scale": return transform.localScale;
 		default: return new Vector3 (GetComponent<SpriteRenderer> ().material.color.a, 0, 0);
 		}

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 using static Stage;
@@ -5,7 +6,7 @@ using static Stage;
 public class MainMenuTests
 {
 	[Fact]
-	public void IntroBringsTheMenuInAndPlayLoadsLevelOne ()
+	public void IntroBringsTheMenuInTheTruckLapsAndPlayLoadsLevelOne ()
 	{
 		Engine.Reset ();
 		Menu.Build ();
@@ -14,6 +15,13 @@ public class MainMenuTests
 		At (-3.649134f, -1.953867f, "Play");
 		At (-2.130684f, -2.053315f, "RateUs");
 		Assert.True (Playing ("bgSound"));
+		// The truck's first lap ends at 13.5 s; its tyres go on turning on the second.
+		Run (11);
+		for (int i = 1; i <= 3; i++) {
+			float z = Find ("Tyre" + i).transform.eulerAngles.z;
+			Run (0.25f);
+			Assert.True (Math.Abs (Find ("Tyre" + i).transform.eulerAngles.z - z) > 45, "Tyre" + i + " stands still");
+		}
 		LoadsLevel ("Play", 1);
 		Assert.Null (Find ("Title"));
 	}
