@@ -77,7 +77,7 @@ public class iTween : MonoBehaviour
 	{
 		switch (kind) {
 		case "move": return transform.position;
-		case "rotate": return new Vector3 (Mathf.Repeat (transform.eulerAngles.x, 360), Mathf.Repeat (transform.eulerAngles.y, 360), Mathf.Repeat (transform.eulerAngles.z, 360));
+		case "rotate": return transform.rotation.eulerAngles;
 		case "scale": return transform.localScale;
 		default: return new Vector3 (GetComponent<SpriteRenderer> ().material.color.a, 0, 0);
 		}
