@@ -17,7 +17,7 @@ public class Scene2A : MonoBehaviour {
 		TsAdsManager.InitializeAdmobInterstitial ();
 		GameObject.Find("Button").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
-		GameObject.Find ("mud mask").GetComponent<SpriteRenderer> ().material.color = new Color (1f, 1f, 1f, 0);
+		GameObject.Find ("mud mask").GetComponent<Renderer> ().material.color = new Color (1f, 1f, 1f, 0);
 	}
 
 	void clickDown () {	 
@@ -45,6 +45,13 @@ public class Scene2A : MonoBehaviour {
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();
 	}
 	void btn(){
+		// The button is disabled so a press or release can't restart or stall the sequence; its
+		// release no longer comes, so the tyres, dust and engine sound are paused here.
+		GameObject.Find("Button").GetComponent<tk2dButton>().enabled=false;
+		iTween.Pause (GameObject.Find ("Tyre1"));
+		iTween.Pause (GameObject.Find ("Tyre2"));
+		GameObject.Find("Particle System").GetComponent<ParticleSystem> ().Pause ();
+		GameObject.Find ("trucks").GetComponent<AudioSource> ().Pause ();
 		iTween.MoveTo(Button,iTween.Hash("x",10.4f,"y",-2.17f,"time",2f, "easetype", iTween.EaseType.linear,"oncomplete", "CM" ,"oncompletetarget", gameObject));
 		GameObject.Find ("tsk").GetComponent<AudioSource> ().Play ();
 		GameObject.Find("stars").GetComponent<ParticleSystem> ().Play ();
@@ -118,6 +125,8 @@ public class Scene2A : MonoBehaviour {
 		}
 	}
 	void goodJob(){
+		iTween.Stop(GameObject.Find("Tyre1")); // Stop tween
+		iTween.Stop(GameObject.Find("Tyre2")); // Stop tween
 		GameObject.Find ("tsk").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("tskcomplete").GetComponent<AudioSource> ().Play ();
 		GameObject.Find("star2").GetComponent<ParticleSystem> ().Play ();

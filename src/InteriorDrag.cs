@@ -259,7 +259,7 @@ public class InteriorDrag : MonoBehaviour {
 		if(transform.name=="Machine12"){
 			if(gameObject.transform.position.x>2.4f){
 				if(gameObject.transform.position.y>-2.62f){
-					if(gameObject.transform.position.x<3.3f){
+					if(gameObject.transform.position.x<4.3f){
 						if(gameObject.transform.position.y<0.58f){
 							Destroy(gameObject.GetComponent <InteriorDrag> ());
 							gameObject.transform.localPosition=new Vector2(3.7089f,-1.075f);

@@ -17,7 +17,7 @@ public class Scene3 : MonoBehaviour {
 		
 		// The half water layer starts fully transparent so the FadeTo in clickDown can raise it to
 		// opaque over 8 seconds.
-		GameObject.Find("Water Layerhalf").GetComponent<SpriteRenderer>().material.color = new Color(1,1,1,0);
+		GameObject.Find("Water Layerhalf").GetComponent<Renderer>().material.color = new Color(1,1,1,0);
 		
 		
 		
@@ -77,6 +77,9 @@ public class Scene3 : MonoBehaviour {
 	void btn(){
 		GameObject.Find("Truckplaybtn").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find ("trk").GetComponent<AudioSource>().Stop ();
+		for (int i = 1; i <= 3; i++) {
+			iTween.Pause (GameObject.Find ("Tyre" + i));
+		}
 		iTween.MoveTo (Truckplaybtn, iTween.Hash ("x", 14.6f,"y",-2.16f, "time", 2f, "easetype", iTween.EaseType.linear, "oncomplete", "CM1", "oncompletetarget", this.gameObject));
 	}
 
@@ -166,6 +169,9 @@ public class Scene3 : MonoBehaviour {
 		GameObject.Find ("shwr").GetComponent<AudioSource>().Stop ();
 
 		iTween.Stop(GameObject.Find("Truck"));
+		iTween.Stop(GameObject.Find("Tyre1"));
+		iTween.Stop(GameObject.Find("Tyre2"));
+		iTween.Stop(GameObject.Find("Tyre3"));
 		GameObject.Find("tskcomplete").GetComponent<AudioSource>().Play();
 		// Truck Ready light
 		GameObject.Find("star2").GetComponent<ParticleSystem>().Play();

@@ -38,8 +38,10 @@ public class SlideEffect : MonoBehaviour
 		// gameObject, so rotateDone is found only if a component on it has that method.
 		iTween.RotateTo (gameObject, iTween.Hash (axis, angle, "time", time, "speed", speed, "onComplete","rotateDone","onCompleteTarget",gameObject));
 		yield return new WaitForSeconds (time);
-		// Removes the component after waiting the given time, whether or not the rotation has
-		// finished.
+		// Removes the component after the given time, and only once rotateDone has run, since
+		// with speed the rotation can outlast that time.
+		while (!isSlideEffectDone)
+			yield return null;
 		Destroy(this.gameObject.GetComponent<SlideEffect>());
 	}
 

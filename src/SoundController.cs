@@ -15,7 +15,8 @@ public class SoundController : MonoBehaviour
 
 	public static SoundController Inst {
 		get {
-			if (inst == null) {
+			// Unity's == takes a MonoBehaviour made with new for null, so the reference itself is checked.
+			if (ReferenceEquals (inst, null)) {
 				inst = new SoundController ();
 			}
 			return inst;

@@ -380,10 +380,14 @@ namespace UnityEngine
 		public Color color = new Color (1, 1, 1, 1);
 	}
 
-	public class SpriteRenderer : Component
+	public class Renderer : Component
 	{
 		public Material material = new Material ();
 	}
+
+	public class SpriteRenderer : Renderer { }
+
+	public class MeshRenderer : Renderer { }
 
 	public class Collider : Component { }
 

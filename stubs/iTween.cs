@@ -32,7 +32,7 @@ public class iTween : MonoBehaviour
 
 	public static void ScaleTo (GameObject target, Hashtable args) { Launch (target, "scale", args); }
 
-	/// <summary>The alpha "a" of the SpriteRenderer's material colour.</summary>
+	/// <summary>The alpha "a" of the renderer's material colour.</summary>
 	public static void FadeTo (GameObject target, Hashtable args) { Launch (target, "fade", args); }
 
 	/// <summary>Ends every tween on the object, with no callback.</summary>
@@ -79,7 +79,7 @@ public class iTween : MonoBehaviour
 		case "move": return transform.position;
 		case "rotate": return transform.rotation.eulerAngles;
 		case "scale": return transform.localScale;
-		default: return new Vector3 (GetComponent<SpriteRenderer> ().material.color.a, 0, 0);
+		default: return new Vector3 (GetComponent<Renderer> ().material.color.a, 0, 0);
 		}
 	}
 
@@ -89,7 +89,7 @@ public class iTween : MonoBehaviour
 		case "move": transform.position = value; break;
 		case "rotate": transform.eulerAngles = value; break;
 		case "scale": transform.localScale = value; break;
-		default: GetComponent<SpriteRenderer> ().material.color.a = value.x; break;
+		default: GetComponent<Renderer> ().material.color.a = value.x; break;
 		}
 	}
 

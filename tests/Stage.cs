@@ -111,6 +111,14 @@ static class Stage
 		Assert.True (Math.Abs (at.x - x) < precision && Math.Abs (at.y - y) < precision, name + " is at " + at);
 	}
 
+	/// <summary>Each object keeps its angle over a quarter second.</summary>
+	public static void StandStill (params string[] names)
+	{
+		float[] angles = Array.ConvertAll (names, name => Find (name).transform.eulerAngles.z);
+		Run (0.25f);
+		for (int i = 0; i < names.Length; i++) Assert.True (angles[i] == Find (names[i]).transform.eulerAngles.z, names[i] + " turns");
+	}
+
 	public static float Alpha (string name) { return Find (name).GetComponent<tk2dSprite> ().color.a; }
 
 	public static bool Enabled (string name) { return Find (name).GetComponent<tk2dButton> ().enabled; }
