@@ -5,7 +5,7 @@ public class BlinkEffect : MonoBehaviour {
 	float time;
 	// Use this for initialization
 	void Start () {
-	    base.StartCoroutine(blinkEffect());
+	    StartCoroutine(blinkEffect());
 	}
 	
 	// Update is called once per frame

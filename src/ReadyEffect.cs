@@ -6,7 +6,7 @@ public class ReadyEffect : MonoBehaviour {
 	GameObject red;
 	// Use this for initialization
 	void Start () {
-	    base.StartCoroutine(readyEff());
+	    StartCoroutine(readyEff());
 	}
 
 	
